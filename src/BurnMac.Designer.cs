@@ -65,6 +65,7 @@ namespace BurnMac
             this.TextButton_reset = new System.Windows.Forms.ToolStripTextBox();
             this.TextBox_Longlight = new System.Windows.Forms.ToolStripTextBox();
             this.TextBox_Queryeprom = new System.Windows.Forms.ToolStripTextBox();
+            this.TextButton_bell = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.check_notes = new System.Windows.Forms.CheckBox();
             this.button_Clean = new System.Windows.Forms.Button();
@@ -421,7 +422,8 @@ namespace BurnMac
             this.TextButton_reboot,
             this.TextButton_reset,
             this.TextBox_Longlight,
-            this.TextBox_Queryeprom});
+            this.TextBox_Queryeprom,
+            this.TextButton_bell});
             this.常用命令ToolStripMenuItem.Name = "常用命令ToolStripMenuItem";
             this.常用命令ToolStripMenuItem.Size = new System.Drawing.Size(68, 21);
             this.常用命令ToolStripMenuItem.Text = "常用命令";
@@ -461,6 +463,15 @@ namespace BurnMac
             this.TextBox_Queryeprom.Text = "查询eprom";
             this.TextBox_Queryeprom.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.TextBox_Queryeprom.Click += new System.EventHandler(this.TextBox_Queryeprom_Click);
+            // 
+            // TextButton_bell
+            // 
+            this.TextButton_bell.BackColor = System.Drawing.Color.Azure;
+            this.TextButton_bell.Name = "TextButton_bell";
+            this.TextButton_bell.Size = new System.Drawing.Size(100, 23);
+            this.TextButton_bell.Text = "蜂鸣器";
+            this.TextButton_bell.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.TextButton_bell.Click += new System.EventHandler(this.button_bell_Click);
             // 
             // toolStripComboBox1
             // 
@@ -569,6 +580,7 @@ namespace BurnMac
         private System.Windows.Forms.ToolStripTextBox TextButton_reset;
         private System.Windows.Forms.ToolStripTextBox TextBox_Longlight;
         private System.Windows.Forms.ToolStripTextBox TextBox_Queryeprom;
+        private System.Windows.Forms.ToolStripTextBox TextButton_bell;
         public System.Windows.Forms.CheckBox check_model;
         public System.Windows.Forms.CheckBox check_ponsn;
         public System.Windows.Forms.CheckBox check_pon;

@@ -501,6 +501,12 @@ namespace BurnMac
             else
                 WriteFile("notes", "false");
         }
+        //全选：勾选或取消八个参数项
+        public override void check_all_CheckedChanged(object sender, EventArgs e)
+        {
+            this.check_pon.Checked = this.check_oui.Checked = this.check_sn.Checked = this.check_loid.Checked = this.check_all.Checked;
+            this.check_pass.Checked = this.check_ponsn.Checked = this.check_ponpass.Checked = this.check_model.Checked = this.check_all.Checked;
+        }
         public override void radio_Language1_CheckedChanged(object sender, EventArgs e)
         {
             if (mark == false)
@@ -1039,9 +1045,8 @@ namespace BurnMac
                 fs.Position = 0;
                 buf2 = ec.GetBytes(str3);
                 fs.Write(buf2, 0, buf2.Length);
-                // The counts are written at a byte offset derived from a character index. The +13
-                // expects the header's fixed layout under the default encoding.
-                fs.Position = a.IndexOf("个onu") == -1 ? fs.Length : a.IndexOf("个onu") + 13;
+                // The counts follow the header just written, at its byte length in this encoding.
+                fs.Position = a.IndexOf("个onu") == -1 ? fs.Length : ec.GetByteCount(str3);
                 buf2 = ec.GetBytes(str5 + str4);
                 fs.Write(buf2, 0, buf2.Length);
             }

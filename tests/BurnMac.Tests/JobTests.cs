@@ -155,5 +155,39 @@ namespace BurnMac.Tests
             this.Main.button_star_Click(null, EventArgs.Empty);
             Assert.Equal("0", this.Onu.Language);
         }
+
+        [Fact]
+        public void BuzzerInTheMenuRingsTheFxsLineTwice()
+        {
+            this.Load();
+            foreach (ToolStripItem item in this.Main.常用命令ToolStripMenuItem.DropDownItems)
+                if (item.Text == "蜂鸣器")
+                    item.PerformClick();
+            string[] ring = { "sidbg 2 BoardControl vt fxs 0 1", "sidbg 2 BoardControl vt stop 0 1" };
+            Assert.Equal(new[] { ring[0], ring[1], ring[0], ring[1] }, this.Onu.LastSession);
+            Assert.Contains("fxs 0: ringing", this.Window);
+            Assert.Contains("fxs 0: idle", this.Window);
+        }
+
+        [Fact]
+        public void SelectAllChecksAndUnchecksTheEightFieldBoxes()
+        {
+            CheckBox[] boxes = { this.Main.check_pon, this.Main.check_oui, this.Main.check_sn, this.Main.check_loid, this.Main.check_pass, this.Main.check_ponsn, this.Main.check_ponpass, this.Main.check_model };
+            this.Main.check_all.Checked = false;
+            Assert.All(boxes, box => Assert.False(box.Checked));
+            this.Main.check_all.Checked = true;
+            Assert.All(boxes, box => Assert.True(box.Checked));
+        }
+
+        [Fact]
+        public void TheDailyLogCountsEveryLoggedBurnInItsHeader()
+        {
+            string log = "D:\\mac记录\\" + DateTime.Now.ToString("D") + ".txt";
+            File.Delete(log);
+            this.Load(Conf(notes: "true"));
+            for (int i = 0; i < 3; i++)
+                this.Main.button_star_Click(null, EventArgs.Empty);
+            Assert.StartsWith("共计烧录 3个onu\r\n其中 0个失败， 3个成功。\r\n---------------", File.ReadAllText(log));
+        }
     }
 }
