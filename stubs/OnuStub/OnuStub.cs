@@ -44,7 +44,7 @@ namespace OnuStub
                         new Thread(() => this.Serve(client)) { IsBackground = true }.Start();
                     }
                 }
-                catch (SocketException) { }
+                catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException) { }
             }) { IsBackground = true }.Start();
         }
 
@@ -86,7 +86,7 @@ namespace OnuStub
                         return;
                 }
             }
-            catch (Exception ex) when (ex is System.IO.IOException || ex is ObjectDisposedException) { }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is ObjectDisposedException || ex is InvalidOperationException) { }
             finally
             {
                 client.Close();
