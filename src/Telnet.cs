@@ -40,18 +40,20 @@ namespace BurnMac
         private string Login(string user, string password, int timeout)
         {
             string text = this.WaitFor(timeout, "login:");
-            if (text.Contains("limited"))
+            string answer = "";             //密码之后的回复，登录成功时以提示符结尾
+            if (text.Contains("login:"))
+            {
+                this.Send(user, 0);
+                text = this.WaitFor(timeout, "Password:");
+                if (text.Contains("Password:"))
+                {
+                    this.Send(password, 0);
+                    answer = this.WaitFor(timeout, "# ", "$ ", "> ", "incorrect", "login:").TrimEnd();
+                }
+            }
+            if ((text + answer).Contains("limited"))
                 return "The connect number is limited";
-            if (!text.Contains("login:"))
-                return "false";
-            this.Send(user, 0);
-            if (!this.WaitFor(timeout, "Password:").Contains("Password:"))
-                return "false";
-            this.Send(password, 0);
-            text = this.WaitFor(timeout, "# ", "$ ", "> ", "incorrect", "login:").TrimEnd();
-            if (text.Contains("limited"))
-                return "The connect number is limited";
-            return text.EndsWith("#") || text.EndsWith("$") || text.EndsWith(">") ? "true" : "false";
+            return answer.EndsWith("#") || answer.EndsWith("$") || answer.EndsWith(">") ? "true" : "false";
         }
 
         //读取直到出现任一标记、超时或对端关闭
@@ -63,8 +65,10 @@ namespace BurnMac
             {
                 text.Append(this.Receive());
                 string s = text.ToString();
+                if (s.Contains("limited"))
+                    return s;
                 foreach (string mark in marks)
-                    if (s.Contains(mark) || s.Contains("limited"))
+                    if (s.Contains(mark))
                         return s;
                 Thread.Sleep(10);
             }
