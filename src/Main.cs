@@ -684,9 +684,9 @@ namespace BurnMac
                 {
                     // The PON SN is split: the first 4 characters go to 2176 and the rest to 2177,
                     // while the full value goes to 2182. Example: "ABCD12345678" gives "ABCD" and
-                    // "12345678". Values shorter than 4 characters throw here.
-                    this.onu.Send("sismac 1 2176 " + text_ponsn.Text.Substring(0, 4), 5);
-                    this.onu.Send("sismac 1 2177 " + text_ponsn.Text.Substring(4), 5);
+                    // "12345678". A shorter value goes whole to 2176 and leaves 2177 empty.
+                    this.onu.Send("sismac 1 2176 " + text_ponsn.Text.Substring(0, Math.Min(4, text_ponsn.Text.Length)), 5);
+                    this.onu.Send("sismac 1 2177 " + text_ponsn.Text.Substring(Math.Min(4, text_ponsn.Text.Length)), 5);
                     this.onu.Send("sismac 1 2182 " + text_ponsn.Text, 5);
                 }
                 else
@@ -736,9 +736,8 @@ namespace BurnMac
         //写指定变量到配置文档中
         public void WriteFile(string name, string value)
         {
-            // Opening the writer truncates user.conf at once. The whole cached file text is then
-            // written back with only the one value replaced.
-            System.IO.StreamWriter Sw = new System.IO.StreamWriter("user.conf");
+            // The whole cached file text is written back with only the one value replaced. The
+            // writer, which truncates user.conf, is opened once the value is found.
             int x = 0, y = 0;
             // Entries have the form name&value;. The value lies between the first '&' and the
             // first ';' after the first occurrence of name. A name that appears earlier inside
@@ -747,6 +746,7 @@ namespace BurnMac
             x = file.IndexOf("&", file.IndexOf(name)) + 1;
             y = file.IndexOf(";", file.IndexOf(name));
             file = file.Remove(x, y - x).Insert(x, value);
+            System.IO.StreamWriter Sw = new System.IO.StreamWriter("user.conf");
             Sw.WriteLine(file);
             Sw.Flush();
             Sw.Close();
@@ -754,7 +754,6 @@ namespace BurnMac
         //使用在写完之后将ONUMAC sn model写入配置文件
         public void WriteFile(string mac, string sn, string model)
         {
-            System.IO.StreamWriter Sw = new System.IO.StreamWriter("user.conf");
             int x = 0, y = 0;
             x = file.IndexOf("&", file.IndexOf("ponmac")) + 1;
             y = file.IndexOf(";", file.IndexOf("ponmac"));
@@ -765,6 +764,7 @@ namespace BurnMac
             x = file.IndexOf("&", file.IndexOf("model")) + 1;
             y = file.IndexOf(";", file.IndexOf("model"));
             file = file.Remove(x, y - x).Insert(x, model);
+            System.IO.StreamWriter Sw = new System.IO.StreamWriter("user.conf");
             Sw.WriteLine(file);
             Sw.Flush();
             Sw.Close();
@@ -772,7 +772,6 @@ namespace BurnMac
         //使用在写完mac后单次查询，将mac sn mode EN 写入配置文件对应的信息
         public void WriteFile(string mac, string sn, string model, string EN)
         {
-            System.IO.StreamWriter Sw = new System.IO.StreamWriter("user.conf");
             int x = 0, y = 0;
             x = file.IndexOf("&", file.IndexOf("ponmac")) + 1;
             y = file.IndexOf(";", file.IndexOf("ponmac"));
@@ -786,6 +785,7 @@ namespace BurnMac
             x = file.IndexOf("&", file.IndexOf("EN")) + 1;
             y = file.IndexOf(";", file.IndexOf("EN"));
             file = file.Remove(x, y - x).Insert(x, EN);
+            System.IO.StreamWriter Sw = new System.IO.StreamWriter("user.conf");
             Sw.WriteLine(file);
             Sw.Flush();
             Sw.Close();
@@ -800,6 +800,7 @@ namespace BurnMac
         {
             System.IO.StreamReader Sr = new System.IO.StreamReader("user.conf");
             file = Sr.ReadToEnd();
+            Sr.Close();
             if (substrFile(file, "language") == "中文")
                 radio_Language0.Checked = true;
             else
@@ -822,7 +823,6 @@ namespace BurnMac
             text_password = substrFile(file, "password");
             this.check_notes.Checked = substrFile(file, "notes") == "true" ? true : false;
             mark = false;
-            Sr.Close();
             mark = true;
         }
         //读取变量值
@@ -843,9 +843,10 @@ namespace BurnMac
             onu.Send(_string + " show", 10);
             bast.Sleep(500);
             _str = onu.Receive();
-            // Keeps polling every 500 ms until the 32769 entry arrives. This loop has no timeout,
-            // so a device that never prints it blocks the UI thread.
-            while (_str.IndexOf("ID: 32769") == -1)
+            // Keeps polling every 500 ms until the 32769 entry arrives, for at most 10 s. A listing
+            // still without it counts as a failed burn below.
+            int polls = 0;
+            while (_str.IndexOf("ID: 32769") == -1 && polls++ < 20)
             {
                 bast.Sleep(500);
                 _str = onu.Receive();
@@ -854,7 +855,7 @@ namespace BurnMac
             #region 读ONUMAC
             try     //PON MAC
             {
-                if (_str.Substring(_str.IndexOf("ID: 32769") + 7, 10).IndexOf("s not") != -1)//onu烧写失败在mac这里抛出异常
+                if (_str.IndexOf("ID: 32769") == -1 || _str.Substring(_str.IndexOf("ID: 32769") + 7, 10).IndexOf("s not") != -1)//onu烧写失败在mac这里抛出异常
                 {
                     SetText_Window("-----------onu烧写失败--------");
                     return false;
@@ -997,6 +998,11 @@ namespace BurnMac
                 SetText_Window("文件打开失败{0}" + ef.ToString());
                 return;
             }
+            finally
+            {
+                fs.Flush();
+                fs.Close();
+            }
             // Counts are parsed from the whole file text by searching for the first marker
             // strings. Later note lines containing "失败" or "成功" must come after the header, or the
             // parse picks the wrong span.
@@ -1034,20 +1040,17 @@ namespace BurnMac
                 }
             }
 
-            fs.Flush();
-            fs.Close();
             fs = File.OpenWrite(str2);
             if (Identifier == 1 || Identifier == 2)
             {
-                // The header is rewritten in place at the file start. A count that gains a digit
-                // makes the new text longer than the old, and it overwrites bytes of the following
-                // text.
+                // The header is rewritten at the file start and the entries after the old header
+                // follow it again, so a count that gains a digit moves them instead of overwriting.
                 fs.Position = 0;
                 buf2 = ec.GetBytes(str3);
                 fs.Write(buf2, 0, buf2.Length);
                 // The counts follow the header just written, at its byte length in this encoding.
                 fs.Position = a.IndexOf("个onu") == -1 ? fs.Length : ec.GetByteCount(str3);
-                buf2 = ec.GetBytes(str5 + str4);
+                buf2 = ec.GetBytes(str5 + str4 + (a.IndexOf("个成功。\r\n") == -1 ? "" : a.Substring(a.IndexOf("个成功。\r\n") + 6)));
                 fs.Write(buf2, 0, buf2.Length);
             }
             buf2 = ec.GetBytes(str);

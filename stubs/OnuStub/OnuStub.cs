@@ -20,6 +20,7 @@ namespace OnuStub
 
         public string User = "admin", Password = "admin";
         public bool Gpon;                                   // EEPROM holds the GPON program, else EPON
+        public bool NoTagTable;                             // the tag partition is missing: `sismac show` lists nothing
         public readonly Dictionary<int, byte[]> Table = new Dictionary<int, byte[]>();
         public string Language;                             // saved by `sidbg 1 DB save`
         public readonly List<List<string>> Sessions = new List<List<string>>();   // lines each login received
@@ -103,7 +104,7 @@ namespace OnuStub
                 if (w.Length == 0)
                     return "";
                 if (all == "sismac show")
-                    return this.Show();
+                    return this.NoTagTable ? "sismac: cannot open /tagparam\r\n" : this.Show();
                 if (w[0] == "sismac" && w.Length >= 3 && (w[1] == "1" || w[1] == "3"))
                 {
                     int id;

@@ -80,12 +80,26 @@ namespace BurnMac.Tests
             Assert.Contains("PON SN: ABCD00000001", this.Window);
             Assert.Contains("PON密码: 1234567890", this.Window);
             Assert.Contains("型号: OLD", this.Window);
+
+            // a PON SN shorter than its 4-character first part
+            this.Main.text_ponsn.Text = "AB";
+            this.Main.button_star_Click(null, EventArgs.Empty);
+            Assert.Equal(Ascii("AB"), this.Onu.Table[2176]);
+            Assert.Empty(this.Onu.Table[2177]);
+            Assert.Equal(Ascii("AB"), this.Onu.Table[2182]);
+            Assert.True(this.Main.button_star.Enabled);
         }
 
         [Fact]
         public void ViewOfAnOnuWithoutMacReportsTheBurnFailed()
         {
             this.Load();
+            this.Main.button_show_Click(null, EventArgs.Empty);
+            Assert.Contains("onu烧写失败", this.Window);
+
+            // a listing without the MAC entry at all ends in the same failure
+            this.Onu.NoTagTable = true;
+            this.Main.text_window.Text = "";
             this.Main.button_show_Click(null, EventArgs.Empty);
             Assert.Contains("onu烧写失败", this.Window);
         }
@@ -185,9 +199,15 @@ namespace BurnMac.Tests
             string log = "D:\\mac记录\\" + DateTime.Now.ToString("D") + ".txt";
             File.Delete(log);
             this.Load(Conf(notes: "true"));
-            for (int i = 0; i < 3; i++)
-                this.Main.button_star_Click(null, EventArgs.Empty);
-            Assert.StartsWith("共计烧录 3个onu\r\n其中 0个失败， 3个成功。\r\n---------------", File.ReadAllText(log));
+            this.Main.button_star_Click(null, EventArgs.Empty);
+            string header = "共计烧录 1个onu\r\n其中 0个失败， 1个成功。\r\n";
+            string first = File.ReadAllText(log);
+            Assert.StartsWith(header + "---------------", first);
+
+            // the day's tenth burn: both counts gain a digit and the entries stay whole
+            File.WriteAllText(log, first.Replace(" 1个", " 9个"));
+            this.Main.button_star_Click(null, EventArgs.Empty);
+            Assert.StartsWith("共计烧录 10个onu\r\n其中 0个失败， 10个成功。\r\n" + first.Substring(header.Length) + "---------------", File.ReadAllText(log));
         }
     }
 }
