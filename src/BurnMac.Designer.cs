@@ -68,7 +68,7 @@ namespace BurnMac
             this.TextButton_bell = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.check_notes = new System.Windows.Forms.CheckBox();
-            this.button_Clean = new System.Windows.Forms.Button();
+            this.button_Link = new System.Windows.Forms.Button();
             this.label_ponpass = new System.Windows.Forms.Label();
             this.text_ponpass = new System.Windows.Forms.TextBox();
             this.check_ponpass = new System.Windows.Forms.CheckBox();
@@ -490,16 +490,16 @@ namespace BurnMac
             this.check_notes.UseVisualStyleBackColor = true;
             this.check_notes.CheckedChanged += new System.EventHandler(this.check_notes_CheckedChanged);
             // 
-            // button_Clean
+            // button_Link
             // 
-            this.button_Clean.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.button_Clean.Location = new System.Drawing.Point(12, 12);
-            this.button_Clean.Name = "button_Clean";
-            this.button_Clean.Size = new System.Drawing.Size(75, 40);
-            this.button_Clean.TabIndex = 11;
-            this.button_Clean.Text = "连接";
-            this.button_Clean.UseVisualStyleBackColor = true;
-            this.button_Clean.Click += new System.EventHandler(this.button_Link_Click);
+            this.button_Link.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.button_Link.Location = new System.Drawing.Point(12, 12);
+            this.button_Link.Name = "button_Link";
+            this.button_Link.Size = new System.Drawing.Size(75, 40);
+            this.button_Link.TabIndex = 11;
+            this.button_Link.Text = "连接";
+            this.button_Link.UseVisualStyleBackColor = true;
+            this.button_Link.Click += new System.EventHandler(this.button_Link_Click);
             // 
             // label_ponpass
             // 
@@ -537,7 +537,7 @@ namespace BurnMac
             this.ClientSize = new System.Drawing.Size(639, 465);
             this.Controls.Add(this.check_notes);
             this.Controls.Add(this.button_show);
-            this.Controls.Add(this.button_Clean);
+            this.Controls.Add(this.button_Link);
             this.Controls.Add(this.button_star);
             this.Controls.Add(this.text_cmd);
             this.Controls.Add(this.group_parameter);
@@ -572,7 +572,7 @@ namespace BurnMac
         private System.Windows.Forms.MenuStrip menu;
         public System.Windows.Forms.ToolStripMenuItem 常用命令ToolStripMenuItem;
         private System.Windows.Forms.ToolStripComboBox toolStripComboBox1;
-        public System.Windows.Forms.Button button_Clean;
+        public System.Windows.Forms.Button button_Link;
         public System.Windows.Forms.RadioButton radio_Language1;
         public System.Windows.Forms.RadioButton radio_Language0;
         public System.Windows.Forms.CheckBox check_notes;

@@ -43,7 +43,7 @@ namespace BurnMac
         public void Enable(bool Bool)
         {
             button_show.Enabled = Bool;
-            button_Clean.Enabled = Bool;
+            button_Link.Enabled = Bool;
             button_star.Enabled = Bool;
         }
         #endregion
