@@ -40,11 +40,11 @@ namespace BurnMac
         }//SetText_Window
 
         //启用或禁用按钮
-        public void Enable(bool Bool)
+        public void Enable(bool enabled)
         {
-            button_show.Enabled = Bool;
-            button_Link.Enabled = Bool;
-            button_star.Enabled = Bool;
+            button_show.Enabled = enabled;
+            button_Link.Enabled = enabled;
+            button_star.Enabled = enabled;
         }
         #endregion
 
@@ -129,7 +129,7 @@ namespace BurnMac
         }//EnNext(String str)
 
         //PING设备MAC,等待目标上线或下线
-        public bool Dowhile(string str, bool BOOL)
+        public bool Dowhile(string str, bool online)
         {
             int i = 0;
             while (i < 2)
@@ -140,9 +140,9 @@ namespace BurnMac
                 // device that has dropped off.
                 bast.Execute("arp -d");
                 bast.Sleep(50);
-                // BOOL true waits for a reply, false waits for silence; after two misses it still
+                // online true waits for a reply, false waits for silence; after two misses it still
                 // returns true, and only stop gives false.
-                if (XoR(!BOOL, bast.ping(str, 1)) == true)
+                if (XoR(!online, bast.ping(str, 1)) == true)
                     return true;
                 i++;
             }

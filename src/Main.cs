@@ -582,11 +582,11 @@ namespace BurnMac
             SetText_Window(tel.Receive());
         }
         //关闭端口隔离 0为关闭所有端口
-        public void EnPortIso(bool _bool, int port)
+        public void EnPortIso(bool enable, int port)
         {
             // true enables port isolation and false sends the "undo" form. Port 0 applies the
             // command to ports 1 to 10.
-            string cmd = _bool ? "" : "undo ";
+            string cmd = enable ? "" : "undo ";
             cmd += "port-isolate enable";
             if (port == 0)
             {
