@@ -963,13 +963,13 @@ namespace BurnMac
         //其他 -> 其他 包括简易笔记
         public void Notes(string str, int Identifier)
         {
-            string str2 = "D:\\mac记录\\" + ThisTime + ".txt";
-            Directory.CreateDirectory(str2.Substring(0, str2.LastIndexOf('\\')));
+            string path = "D:\\mac记录\\" + ThisTime + ".txt";
+            Directory.CreateDirectory(path.Substring(0, path.LastIndexOf('\\')));
             System.Text.Encoding ec = System.Text.Encoding.Default; //自主选择编码方式
             FileStream fs;
-            if (!File.Exists(str2))
+            if (!File.Exists(path))
             {
-                fs = File.OpenWrite(str2);
+                fs = File.OpenWrite(path);
                 // Creates an empty file so the read below always has something to open.
                 byte[] buf = ec.GetBytes(""); //写入的数据，根据选择的编码
                 try
@@ -984,10 +984,10 @@ namespace BurnMac
                 fs.Flush();
                 fs.Close();
             }
-            fs = File.OpenRead(str2);
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
+            fs = File.OpenRead(path);
+            string total = "";
+            string succeeded = "";
+            string failed = "";
             byte[] buf2 = new byte[fs.Length];
             try
             {
@@ -1006,51 +1006,51 @@ namespace BurnMac
             // Counts are parsed from the whole file text by searching for the first marker
             // strings. Later note lines containing "失败" or "成功" must come after the header, or the
             // parse picks the wrong span.
-            string a = Encoding.Default.GetString(buf2);
+            string content = Encoding.Default.GetString(buf2);
 
 
             if (Identifier == 1 || Identifier == 2)
             {
-                if (a.IndexOf("共计烧录 ") == -1)
-                    str3 = "共计烧录 1个onu\r\n";
+                if (content.IndexOf("共计烧录 ") == -1)
+                    total = "共计烧录 1个onu\r\n";
                 else
                 {
-                    int i = Convert.ToInt32(a.Substring(a.IndexOf("共计烧录 ") + 5, a.IndexOf("个onu") - a.IndexOf("共计烧录 ") - 5));
+                    int i = Convert.ToInt32(content.Substring(content.IndexOf("共计烧录 ") + 5, content.IndexOf("个onu") - content.IndexOf("共计烧录 ") - 5));
                     ++i;
-                    str3 = "共计烧录 " + i + "个onu\r\n";
+                    total = "共计烧录 " + i + "个onu\r\n";
                 }
-                if (a.IndexOf("失败") == -1)
-                    str5 = Identifier == 1 ? "其中 1个失败，" : "其中 0个失败，";
+                if (content.IndexOf("失败") == -1)
+                    failed = Identifier == 1 ? "其中 1个失败，" : "其中 0个失败，";
                 else
                 {
-                    int i = Convert.ToInt32(a.Substring(a.IndexOf("其中 ") + 3, a.IndexOf("个失败") - a.IndexOf("其中 ") - 3));
+                    int i = Convert.ToInt32(content.Substring(content.IndexOf("其中 ") + 3, content.IndexOf("个失败") - content.IndexOf("其中 ") - 3));
 
                     if (Identifier == 1)
                         ++i;
-                    str5 = "其中 " + i + "个失败，";
+                    failed = "其中 " + i + "个失败，";
                 }
-                if (a.IndexOf("成功") == -1)
-                    str4 = Identifier == 2 ? " 1个成功。\r\n" : " 0个成功。\r\n";
+                if (content.IndexOf("成功") == -1)
+                    succeeded = Identifier == 2 ? " 1个成功。\r\n" : " 0个成功。\r\n";
                 else
                 {
-                    int i = Convert.ToInt32(a.Substring(a.IndexOf("失败，") + 4, a.IndexOf("个成功") - a.IndexOf("失败，") - 4));
+                    int i = Convert.ToInt32(content.Substring(content.IndexOf("失败，") + 4, content.IndexOf("个成功") - content.IndexOf("失败，") - 4));
                     if (Identifier == 2)
                         ++i;
-                    str4 = " " + i + "个成功。\r\n";
+                    succeeded = " " + i + "个成功。\r\n";
                 }
             }
 
-            fs = File.OpenWrite(str2);
+            fs = File.OpenWrite(path);
             if (Identifier == 1 || Identifier == 2)
             {
                 // The header is rewritten at the file start and the entries after the old header
                 // follow it again, so a count that gains a digit moves them instead of overwriting.
                 fs.Position = 0;
-                buf2 = ec.GetBytes(str3);
+                buf2 = ec.GetBytes(total);
                 fs.Write(buf2, 0, buf2.Length);
                 // The counts follow the header just written, at its byte length in this encoding.
-                fs.Position = a.IndexOf("个onu") == -1 ? fs.Length : ec.GetByteCount(str3);
-                buf2 = ec.GetBytes(str5 + str4 + (a.IndexOf("个成功。\r\n") == -1 ? "" : a.Substring(a.IndexOf("个成功。\r\n") + 6)));
+                fs.Position = content.IndexOf("个onu") == -1 ? fs.Length : ec.GetByteCount(total);
+                buf2 = ec.GetBytes(failed + succeeded + (content.IndexOf("个成功。\r\n") == -1 ? "" : content.Substring(content.IndexOf("个成功。\r\n") + 6)));
                 fs.Write(buf2, 0, buf2.Length);
             }
             buf2 = ec.GetBytes(str);
