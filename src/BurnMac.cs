@@ -60,7 +60,7 @@ namespace BurnMac
             // The last six hex digits are treated as one 48-bit number, so a carry runs into the
             // upper octets; e.g. "00:11:22:33:44:FF" becomes "00:11:22:33:45:00". Input without
             // colons must be 12 hex digits.
-            str = Convert.ToString(Convert.ToInt64(str, 16) + 1, 16).ToString();
+            str = Convert.ToString(Convert.ToInt64(str, 16) + 1, 16);
             int length = str.Length;
             // Convert drops leading zeros and gives lower-case hex, so the value is padded back to
             // 12 digits before colons go in.
@@ -80,10 +80,10 @@ namespace BurnMac
             // Only the first octet changes, by +2 or +10, with no carry and no wrap; any other
             // mode leaves str empty.
             if (mode == 1)
-                str = Convert.ToString(Convert.ToInt64(temp[0], 16) + 2L, 16).ToString().PadLeft(2, '0')
+                str = Convert.ToString(Convert.ToInt64(temp[0], 16) + 2L, 16).PadLeft(2, '0')
                         + temp[1] + temp[2] + temp[3] + temp[4] + temp[5];
             else if (mode == 2)
-                str = Convert.ToString(Convert.ToInt64(temp[0], 16) + 10L, 16).ToString().PadLeft(2, '0')
+                str = Convert.ToString(Convert.ToInt64(temp[0], 16) + 10L, 16).PadLeft(2, '0')
                         + temp[1] + temp[2] + temp[3] + temp[4] + temp[5];
 
             for (int i = 10; i > 0; i -= 2)

@@ -821,8 +821,7 @@ namespace BurnMac
             addr = substrFile(file, "addr");                    //这一段将配置文件中的值读入程序中对应的变量
             text_username = substrFile(file, "username");
             text_password = substrFile(file, "password");
-            this.check_notes.Checked = substrFile(file, "notes") == "true" ? true : false;
-            mark = false;
+            this.check_notes.Checked = substrFile(file, "notes") == "true";
             mark = true;
         }
         //读取变量值
@@ -838,9 +837,8 @@ namespace BurnMac
         public bool Display()
         {
             string _str;
-            string _string = "sismac";
             onumac = onusn = onumodel = onuen = onuloid = loidpass = ponpass = "";
-            onu.Send(_string + " show", 10);
+            onu.Send("sismac show", 10);
             bast.Sleep(500);
             _str = onu.Receive();
             // Keeps polling every 500 ms until the 32769 entry arrives, for at most 10 s. A listing
@@ -1069,10 +1067,9 @@ namespace BurnMac
         public void Time()//功能TIME
         {
             currentTime = System.DateTime.Now;
-            this.ThisTime = "";
             // The "D" (long date) format gives one notes file per day, and its text depends on the
             // culture of the machine.
-            this.ThisTime += currentTime.ToString("D");
+            this.ThisTime = currentTime.ToString("D");
         }
         #endregion
         #region 错误反馈方法
